@@ -14,6 +14,7 @@ using Brarovo.Front.Api.WebApiServer.Extensions;
 using Brarovo.Front.Api.WebApiServer.Contracts;
 using Brarovo.Front.Api.Exceptions;
 using KitchenOrderItemProcessingStatus = Brarovo.Front.Api.WebApiServer.Contracts.Data.KitchenOrderItemProcessingStatus;
+using IKitchenOrderCookingItem = Brarovo.Front.Api.Data.Kitchen.IKitchenOrderCookingItem;
 
 namespace Brarovo.Front.Api.WebApiServer.Services
 {

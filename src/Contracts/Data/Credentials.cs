@@ -1,0 +1,7 @@
+using System;
+
+namespace Brarovo.Front.Api.WebApiServer.Contracts.Data {
+	public sealed class Credentials {
+		public Guid Id { get; set; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace Brarovo.Front.Api.WebApiServer.Contracts.Data {
+	public enum EntityEventType {
+		Create,
+		Update,
+		Delete
+	}
+}

@@ -1,0 +1,10 @@
+namespace Brarovo.Front.Api.WebApiServer.Contracts.Data {
+	public sealed class LegalAddress {
+		public string ZipCode { get; set; }
+		public string Country { get; set; }
+		public string City { get; set; }
+		public string Street { get; set; }
+		public string House { get; set; }
+		public string Building { get; set; }
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace Brarovo.Front.Api.WebApiServer.Contracts.Data {
+	public sealed class Terminal {
+		public Guid Id { get; set; }
+		public string Name { get; set; }
+	}
+}
