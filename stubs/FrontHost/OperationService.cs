@@ -160,8 +160,12 @@ namespace FrontHost {
 				return false;
 			}
 			target.IsSessionOpen = open;
+			notifications.UserChanged.OnNext(new EntityChangedEventArgs<IUser>(target, EntityEventType.Update));
+			notifications.UserSessionChanged.OnNext(UsersWithOpenSession());
 			return true;
 		}
+
+		public IReadOnlyList<IUser> UsersWithOpenSession() => data.Users.Where(u => u.IsSessionOpen).ToList();
 
 		public IReadOnlyList<IRole> GetUserRoles(IUser user) => ((User)user).Roles;
 		public IUser GetCurrentUser() => data.CurrentUser;
@@ -170,7 +174,11 @@ namespace FrontHost {
 		public bool ChangeKitchenOrderItemsProcessingStatus(IKitchenOrder order, IReadOnlyList<IKitchenOrderCookingItem> cookingItems, IReadOnlyList<IKitchenOrderModifierItem> modifiers, KitchenOrderItemProcessingStatus newStatus) {
 			var changed = cookingItems.Cast<KitchenEntity>().Concat(modifiers.Cast<KitchenEntity>()).Where(i => i.ProcessingStatus != newStatus).ToList();
 			changed.ForEach(i => i.ProcessingStatus = newStatus);
-			return changed.Count > 0;
+			if (changed.Count == 0) {
+				return false;
+			}
+			notifications.KitchenOrderChanged.OnNext(new EntityChangedEventArgs<IKitchenOrder>(order, EntityEventType.Update));
+			return true;
 		}
 	}
 }

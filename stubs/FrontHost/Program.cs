@@ -1,5 +1,5 @@
 // Stand-in for the host program: it reads its data, sets PluginContext, creates the plug-in and
-// serves until Ctrl+C.
+// serves until Ctrl+C, firing the events that standard input names.
 using System;
 using System.Threading;
 using Brarovo.Front.Api;
@@ -27,7 +27,14 @@ namespace FrontHost {
 					e.Cancel = true;
 					stop.Set();
 				};
-				Console.WriteLine("Serving; Ctrl+C stops.");
+				var events = new EventConsole((OperationService)PluginContext.Operations, (NotificationService)PluginContext.Notifications);
+				new Thread(() => {
+					string line;
+					while ((line = Console.ReadLine()) != null) {
+						events.Fire(line);
+					}
+				}) { IsBackground = true }.Start();
+				Console.WriteLine("Serving; Ctrl+C stops. Fire an event with a line such as: TableChanged Update <id>");
 				stop.Wait();
 			}
 			return 0;
