@@ -20,6 +20,8 @@ namespace Brarovo.Front.Api.WebApiServer.Tests {
 	/// </summary>
 	public sealed class HostFixture : IDisposable {
 		public const string Url = "ws://127.0.0.1:18787";
+		public const string OperationsPath = "/operations";
+		public const string NotificationsPath = "/notifications";
 
 		public HostFixture() {
 			PluginContext.Log = Log;
@@ -28,9 +30,6 @@ namespace Brarovo.Front.Api.WebApiServer.Tests {
 			Notifications = (NotificationService)PluginContext.Notifications;
 			Operations = Connect(OperationsPath).Result;
 		}
-
-		public const string OperationsPath = "/operations";
-		public const string NotificationsPath = "/notifications";
 
 		public TestLog Log { get; } = new TestLog();
 		public WebApiServerPlugin Plugin { get; }
