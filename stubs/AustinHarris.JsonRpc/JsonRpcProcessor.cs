@@ -24,7 +24,8 @@ namespace AustinHarris.JsonRpc {
 		private static string Process(string request) {
 			JObject call;
 			try {
-				call = JObject.Parse(request);
+				// Dates stay strings until a parameter's type asks for one, so a string param keeps its text.
+				call = JsonConvert.DeserializeObject<JObject>(request, new JsonSerializerSettings { DateParseHandling = DateParseHandling.None });
 			} catch (JsonException) {
 				return Error(null, -32700, "Parse error");
 			}
