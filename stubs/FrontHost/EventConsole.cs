@@ -41,7 +41,7 @@ namespace FrontHost {
 		/// <summary>An entity event: "&lt;name&gt; Create|Update|Delete &lt;id&gt;".</summary>
 		private void EntityEvent<T>(string name, Subject<EntityChangedEventArgs<T>> subject, Func<Guid, T> find) {
 			events[name] = args => {
-				var eventType = Enum.Parse<EntityEventType>(args[0]);
+				var eventType = (EntityEventType)Enum.Parse(typeof(EntityEventType), args[0]);
 				subject.OnNext(new EntityChangedEventArgs<T>(find(Guid.Parse(args[1])), eventType));
 			};
 		}

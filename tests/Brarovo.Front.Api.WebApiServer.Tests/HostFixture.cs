@@ -39,14 +39,11 @@ namespace Brarovo.Front.Api.WebApiServer.Tests {
 		public static async Task<ClientWebSocket> Connect(string path, string url = Url) {
 			var socket = new ClientWebSocket();
 			await socket.ConnectAsync(new Uri(url + path), CancellationToken.None);
-			// websocket-sharp drops a connection whose first message arrives while it is still
-			// opening it (it calls Delegate.BeginInvoke there, which .NET does not support).
-			await Task.Delay(200);
 			return socket;
 		}
 
 		public static Task Send(ClientWebSocket socket, string text) {
-			return socket.SendAsync(Encoding.UTF8.GetBytes(text), WebSocketMessageType.Text, true, CancellationToken.None);
+			return socket.SendAsync(new ArraySegment<byte>(Encoding.UTF8.GetBytes(text)), WebSocketMessageType.Text, true, CancellationToken.None);
 		}
 
 		public static async Task<string> Receive(ClientWebSocket socket) {
@@ -55,7 +52,7 @@ namespace Brarovo.Front.Api.WebApiServer.Tests {
 				var buffer = new byte[8192];
 				WebSocketReceiveResult result;
 				do {
-					result = await socket.ReceiveAsync(buffer, timeout.Token);
+					result = await socket.ReceiveAsync(new ArraySegment<byte>(buffer), timeout.Token);
 					text.Write(buffer, 0, result.Count);
 				} while (!result.EndOfMessage);
 				return Encoding.UTF8.GetString(text.ToArray());
