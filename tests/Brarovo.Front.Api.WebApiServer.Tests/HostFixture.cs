@@ -42,6 +42,20 @@ namespace Brarovo.Front.Api.WebApiServer.Tests {
 			return socket;
 		}
 
+		/// <summary>
+		/// Connects to /notifications and returns once the server has received the client's first
+		/// message: it answers the handshake before it adds the session that a broadcast reaches.
+		/// </summary>
+		public async Task<ClientWebSocket> ConnectNotifications() {
+			var socket = await Connect(NotificationsPath);
+			var hello = "hello " + Guid.NewGuid();
+			await Send(socket, hello);
+			for (var i = 0; i < 500 && !Log.Has("Notifications socket received: " + hello); i++) {
+				await Task.Delay(20);
+			}
+			return socket;
+		}
+
 		public static Task Send(ClientWebSocket socket, string text) {
 			return socket.SendAsync(new ArraySegment<byte>(Encoding.UTF8.GetBytes(text)), WebSocketMessageType.Text, true, CancellationToken.None);
 		}

@@ -17,7 +17,7 @@ namespace Brarovo.Front.Api.WebApiServer.Tests {
 		[Fact]
 		public async Task EntityEvent_ReachesTheClientWithTheConvertedEntityAndTheKindOfChange() {
 			var table = PluginContext.Operations.GetTableById(Guid.Parse("00000000-0000-0000-0003-000000000002"));
-			using (var client = await HostFixture.Connect(HostFixture.NotificationsPath)) {
+			using (var client = await host.ConnectNotifications()) {
 				host.Notifications.TableChanged.OnNext(new EntityChangedEventArgs<ITable>(table, EntityEventType.Delete));
 				var notification = JObject.Parse(await HostFixture.Receive(client));
 				Assert.Equal("TableChanged", (string)notification["method"]);
@@ -28,7 +28,7 @@ namespace Brarovo.Front.Api.WebApiServer.Tests {
 
 		[Fact]
 		public async Task OtherEvent_ReachesTheClientWithItsBarePayload_AndIsLogged() {
-			using (var client = await HostFixture.Connect(HostFixture.NotificationsPath)) {
+			using (var client = await host.ConnectNotifications()) {
 				host.Notifications.ChangeSumChanged.OnNext(12.50m);
 				var notification = await HostFixture.Receive(client);
 				Assert.Equal(12.50m, (decimal)JObject.Parse(notification)["params"]);
