@@ -50,9 +50,7 @@ namespace Brarovo.Front.Api.WebApiServer.Tests {
 			var socket = await Connect(NotificationsPath);
 			var hello = "hello " + Guid.NewGuid();
 			await Send(socket, hello);
-			for (var i = 0; i < 500 && !Log.Has("Notifications socket received: " + hello); i++) {
-				await Task.Delay(20);
-			}
+			await Log.WaitFor("Notifications socket received: " + hello);
 			return socket;
 		}
 
@@ -101,6 +99,13 @@ namespace Brarovo.Front.Api.WebApiServer.Tests {
 
 		public bool Has(string line) {
 			return lines.Contains(line);
+		}
+
+		/// <summary>Waits up to ten seconds for the line to be written.</summary>
+		public async Task WaitFor(string line) {
+			for (var i = 0; i < 500 && !Has(line); i++) {
+				await Task.Delay(20);
+			}
 		}
 	}
 

@@ -54,7 +54,7 @@ namespace Brarovo.Front.Api.WebApiServer.Tests {
 
 			using (var notifications = await HostFixture.Connect(HostFixture.NotificationsPath)) {
 				await HostFixture.Send(notifications, "hello");
-				await Task.Delay(300);
+				await host.Log.WaitFor("Notifications socket received: hello");
 			}
 			Assert.True(host.Log.Has("Notifications socket received: hello"));
 		}
