@@ -15,8 +15,8 @@ namespace Brarovo.Front.Api.WebApiServer {
 			webSocketServer = new WebSocketServer(Environment.GetEnvironmentVariable("WEBAPISERVER_URL") ?? "ws://127.0.0.1:8787");
 			webSocketServer.AddWebSocketService<OperationsBehavior>(OperationsBehavior.Path);
 			webSocketServer.AddWebSocketService<NotificationsBehavior>(NotificationsBehavior.Path);
-			serviceProvider = new ServiceProvider(webSocketServer, PluginContext.Operations, PluginContext.Notifications);
 			webSocketServer.Start();
+			serviceProvider = new ServiceProvider(webSocketServer, PluginContext.Operations, PluginContext.Notifications);
 		}
 
 		public void Dispose() {

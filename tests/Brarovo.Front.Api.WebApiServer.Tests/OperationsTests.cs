@@ -80,6 +80,19 @@ namespace Brarovo.Front.Api.WebApiServer.Tests {
 			}
 		}
 
+		[Fact]
+		public void Start_OnAnAddressInUse_Throws_AndLeavesNoHandlerOnTheHostsEvents() {
+			var notifications = new NotificationService();
+			var hostNotifications = PluginContext.Notifications;
+			PluginContext.Notifications = notifications;
+			try {
+				Assert.ThrowsAny<InvalidOperationException>(() => new WebApiServerPlugin());
+				Assert.False(notifications.UserChanged.HasObservers || notifications.RestaurantChanged.HasObservers);
+			} finally {
+				PluginContext.Notifications = hostNotifications;
+			}
+		}
+
 		[Theory]
 		[InlineData("User", Anna)]
 		[InlineData("Role", ManagerRole)]
