@@ -220,11 +220,10 @@ namespace Brarovo.Front.Api.WebApiServer.Services
         /// </summary>
         private void OnChangeSumChanged(decimal apiArgs)
         {
-	        var args = apiArgs;
 	        var webApiArgs = JsonConvert.SerializeObject(new JsonRpcNotification
 	        {
 		        Method = "ChangeSumChanged",
-		        Params = args
+		        Params = apiArgs
 	        });
 	        // The whole serialized message is logged before it is sent, so the log grows with the
 	        // payload size.
@@ -238,11 +237,10 @@ namespace Brarovo.Front.Api.WebApiServer.Services
         /// </summary>
         private void OnProductsRemainingAmountsChanged(VoidValue apiArgs)
         {
-	        var args = apiArgs;
 	        var webApiArgs = JsonConvert.SerializeObject(new JsonRpcNotification
 	        {
 		        Method = "ProductsRemainingAmountsChanged",                
-		        Params = args
+		        Params = apiArgs
 	        });
 	        PluginContext.Log.Info("Notification socket sending: " + webApiArgs);
             WebSocketServer.WebSocketServices[NotificationsBehavior.Path].Sessions.BroadcastAsync(webApiArgs, null);
@@ -254,11 +252,10 @@ namespace Brarovo.Front.Api.WebApiServer.Services
         /// </summary>
         private void OnQuickMenuUpdated(VoidValue apiArgs)
         {
-	        var args = apiArgs;
 	        var webApiArgs = JsonConvert.SerializeObject(new JsonRpcNotification
 	        {
 		        Method = "QuickMenuUpdated",
-		        Params = args
+		        Params = apiArgs
 	        });
 	        PluginContext.Log.Info("Notification socket sending: " + webApiArgs);
             WebSocketServer.WebSocketServices[NotificationsBehavior.Path].Sessions.BroadcastAsync(webApiArgs, null);
@@ -345,17 +342,17 @@ namespace Brarovo.Front.Api.WebApiServer.Services
         /// </summary>
         private IOperationService OperationService { get; }   
         private INotificationService NotificationService { get; }
-        private WebSocketSharp.Server.WebSocketServer WebSocketServer { get; }
+        private WebSocketServer WebSocketServer { get; }
 
         /// <summary>
         /// All three dependencies are checked before any subscription is made, so a null argument
         /// throws before any handler can fire against a half-built instance.
         /// </summary>
-        public NotificationsApi(WebSocketSharp.Server.WebSocketServer webSocketServer, IOperationService operationService, INotificationService notificationService)
+        public NotificationsApi(WebSocketServer webSocketServer, IOperationService operationService, INotificationService notificationService)
         {
             if (webSocketServer == null)
             {
-                throw new ArgumentNullException("webSocketServer");
+                throw new ArgumentNullException(nameof(webSocketServer));
             }
             if (operationService == null)
             {
