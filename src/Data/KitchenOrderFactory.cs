@@ -15,7 +15,7 @@ namespace Brarovo.Front.Api.WebApiServer.Data {
 				Number = source.Number,
 				Table = source.Table.Id,
 				Waiter = source.Waiter?.Id,
-				Items = source.Items.Select<Brarovo.Front.Api.Data.Kitchen.IKitchenOrderCookingItem, Brarovo.Front.Api.WebApiServer.Contracts.Data.IKitchenOrderCookingItem>(x => x.ToWebApi(os)).ToList(),
+				Items = source.Items.Select(x => x.ToWebApi(os)).ToList(),
 				BaseOrderId = source.BaseOrderId,
 				OrderType = source.OrderType?.Id,
 				IsTopCookingPriority = source.IsTopCookingPriority,

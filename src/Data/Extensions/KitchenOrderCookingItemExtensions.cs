@@ -14,11 +14,11 @@ namespace Brarovo.Front.Api.WebApiServer.Data.Extensions
         {
             if (cookingItem == null)
             {
-                throw new ArgumentNullException("cookingItem");
+                throw new ArgumentNullException(nameof(cookingItem));
             }
             if (os == null)
             {
-                throw new ArgumentNullException("os");
+                throw new ArgumentNullException(nameof(os));
             }
             // The product check runs first. An object implementing both interfaces is therefore
             // always converted as a product item.
