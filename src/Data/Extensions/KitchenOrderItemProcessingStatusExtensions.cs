@@ -2,7 +2,7 @@ using Brarovo.Front.Api.WebApiServer.Contracts.Data;
 
 namespace Brarovo.Front.Api.WebApiServer.Data.Extensions
 {
-    internal static class ProductKitchenOrderItemProcessingStatusExtensions
+    internal static class KitchenOrderItemProcessingStatusExtensions
     {
         /// <summary>
         /// Named statuses map by name, so reordering either enum's members does not change the
