@@ -34,7 +34,7 @@ namespace Brarovo.Front.Api.WebApiServer.Services
 		private ICredentials AuthenticateByPinImpl(string pin)
 		{
 			var credentials = OperationService.AuthenticateByPin(pin);
-			CredentialsCache.AddOrUpdate(credentials.Id, credentials, (_1, _2) => credentials);
+			CredentialsCache.AddOrUpdate(credentials.Id, credentials, (id, cached) => credentials);
 			return credentials;
 		}
 
